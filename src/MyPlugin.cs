@@ -110,6 +110,13 @@ namespace WELVITOR.BELLATRO
             spi1 = new SettingsPanelItem(typeof(ucWELVITORSettings), "WELVITOR BELLATRO Import Export Settings", "Project", Properties.Resources.welvitor);
 
             SettingsPanelItemsContainer.SettingsPanelItems.Add(spi1);
+
+            ciBELLATROEx = new CommandInfo("BELLATROEXPORT", ExportToBELLATRO);
+            ws.Commands.RegisterCommand(ciBELLATROEx);
+            ciBELLATROImport = new CommandInfo("BELLATROIMPORT", ImportFromBELLATRO);
+            ws.Commands.RegisterCommand(ciBELLATROImport);
+            ci1 = new CommandInfo("WELVITORHELP", ShowWELVITORHelpContents);
+            ws.Commands.RegisterCommand(ci1);
         }
 
         /// <summary>
@@ -120,6 +127,8 @@ namespace WELVITOR.BELLATRO
         {
             SettingsPanelItemsContainer.SettingsPanelItems.Remove(spi1);
 
+            ws.Commands.UnRegisterCommand(ciBELLATROEx);
+            ws.Commands.UnRegisterCommand(ciBELLATROImport);
             ws.Commands.UnRegisterCommand(ci1);
             // Removing with a new delegate instance works because delegates compare equal on
             // target and method.
