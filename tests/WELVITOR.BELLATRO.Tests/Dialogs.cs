@@ -9,7 +9,7 @@ namespace WELVITOR.BELLATRO.Tests
 {
     /// <summary>
     /// Runs a job and answers each modal dialog it opens with the next step, from a Windows Forms
-    /// timer; returns what each dialog said (caption and message).
+    /// timer; returns what each dialog said (caption and message or text).
     /// </summary>
     internal static class Dialogs
     {
@@ -24,12 +24,17 @@ namespace WELVITOR.BELLATRO.Tests
                 List<Form> open = Application.OpenForms.Cast<Form>().ToList();
                 answered.RemoveAll(f => !f.Visible);
                 Form dialog = open.LastOrDefault(f => f.Visible && !answered.Contains(f));
-                if (dialog == null || said.Count == steps.Length)
+                if (dialog == null)
                     return;
                 answered.Add(dialog);
                 FieldInfo message = dialog.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance);
-                said.Add(dialog.Text + "|" + (message == null ? "" : message.GetValue(dialog)));
-                steps[said.Count - 1](dialog);
+                TextBox box = Find<TextBox>(dialog, t => true);
+                said.Add(dialog.Text + "|" + (message != null ? message.GetValue(dialog) : box != null ? box.Text : ""));
+                if (said.Count <= steps.Length)
+                    steps[said.Count - 1](dialog);
+                else
+                    dialog.Close(); // one more than expected: the assertion below fails
+
             };
             timer.Start();
             try
