@@ -43,7 +43,7 @@ namespace WELVITOR.BELLATRO
             this.txtStatus.ReadOnly = true;
             this.txtStatus.ScrollBars = System.Windows.Forms.ScrollBars.Both;
             this.txtStatus.Size = new System.Drawing.Size(576, 336);
-            this.txtStatus.TabIndex = 0;
+            this.txtStatus.TabIndex = 1;
             this.txtStatus.WordWrap = false;
             // 
             // butClose
@@ -52,7 +52,7 @@ namespace WELVITOR.BELLATRO
             this.butClose.Location = new System.Drawing.Point(488, 358);
             this.butClose.Name = "butClose";
             this.butClose.Size = new System.Drawing.Size(100, 26);
-            this.butClose.TabIndex = 1;
+            this.butClose.TabIndex = 0;
             this.butClose.Text = "Close";
             this.butClose.Click += new System.EventHandler(this.butClose_Click);
             // 

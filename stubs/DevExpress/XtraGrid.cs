@@ -4,6 +4,7 @@ using System;
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.Drawing;
+using System.Reflection;
 using System.Windows.Forms;
 using DevExpress.Utils;
 using DevExpress.XtraGrid.Columns;
@@ -54,6 +55,22 @@ namespace DevExpress.XtraGrid
             GridView view = MainView as GridView;
             if (view != null && e.RowIndex >= 0 && e.ColumnIndex >= 0)
                 view.StyleCell(e, ContainsFocus);
+        }
+
+        private static readonly MethodInfo scrollBarOnScroll = typeof(ScrollBar).GetMethod("OnScroll", BindingFlags.NonPublic | BindingFlags.Instance);
+
+        /// <summary>
+        /// Scrolls sideways to a pixel offset the way a user's scroll does, since Mono's
+        /// DataGridView does not redraw for a HorizontalScrollingOffset set in code.
+        /// </summary>
+        internal void ScrollTo(int offset)
+        {
+            int old = HorizontalScrollBar.Value;
+            offset = Math.Max(HorizontalScrollBar.Minimum, Math.Min(offset, HorizontalScrollBar.Maximum));
+            if (offset == old)
+                return;
+            HorizontalScrollBar.Value = offset;
+            scrollBarOnScroll.Invoke(HorizontalScrollBar, new object[] { new ScrollEventArgs(ScrollEventType.ThumbPosition, old, offset, ScrollOrientation.HorizontalScroll) });
         }
 
         protected override void OnScroll(ScrollEventArgs e)
@@ -213,7 +230,7 @@ namespace DevExpress.XtraGrid.Views.Grid
         public int LeftCoord
         {
             get { return GridControl.HorizontalScrollingOffset; }
-            set { GridControl.HorizontalScrollingOffset = value; }
+            set { GridControl.ScrollTo(value); }
         }
 
         public void Invalidate()
