@@ -153,7 +153,7 @@ namespace EntitySpaces.Core
         {
             Row = row;
             foreach (esColumnMetadata column in Meta.Columns)
-                values[column.Name] = row.IsNull(column.Name) ? null : row[column.Name];
+                values[column.Name] = ValueOf(row, column.Name);
         }
 
         internal bool IsDirty
@@ -161,7 +161,7 @@ namespace EntitySpaces.Core
             get
             {
                 foreach (esColumnMetadata column in Meta.Columns)
-                    if (!Equals(ToColumnType(column, GetColumn(column.Name)), Row.IsNull(column.Name) ? null : Row[column.Name]))
+                    if (!Equals(ToColumnType(column, GetColumn(column.Name)), ValueOf(Row, column.Name)))
                         return true;
                 return false;
             }
@@ -171,6 +171,12 @@ namespace EntitySpaces.Core
         {
             foreach (esColumnMetadata column in Meta.Columns)
                 Row[column.Name] = ToColumnType(column, GetColumn(column.Name)) ?? DBNull.Value;
+        }
+
+        /// <summary>A row's value of a column, null for DBNull.</summary>
+        internal static object ValueOf(DataRow row, string name)
+        {
+            return row.IsNull(name) ? null : row[name];
         }
 
         private static object ToColumnType(esColumnMetadata column, object value)
@@ -202,11 +208,6 @@ namespace EntitySpaces.Core
             get { return entities[index]; }
         }
 
-        public int Count
-        {
-            get { return entities.Count; }
-        }
-
         public bool IsDirty
         {
             get { return entities.Exists(e => e.IsDirty); }
@@ -233,7 +234,7 @@ namespace EntitySpaces.Core
             entities.Clear();
             foreach (DataRow row in table.Rows)
             {
-                if (where != null && !Equals(row.IsNull(where.ColumnName) ? null : row[where.ColumnName], where.Value))
+                if (where != null && !Equals(esEntity.ValueOf(row, where.ColumnName), where.Value))
                     continue;
                 T entity = new T();
                 entity.Read(row);
