@@ -166,7 +166,7 @@ namespace WELVITOR.BELLATRO
                 // throws.
                 string resourceFile = Path.Combine(workSpace.GetApplicationDataDirectory(), "Plugins\\WELVITOR.BELLATRO.Settings.xml");
                 if (File.Exists(resourceFile))
-                    File.Copy(resourceFile, Path.Combine(workSpace.CurrentProjectLocation.ProjectPath, "WELVITOR.BELLATRO.Settings.xml"));
+                    File.Copy(resourceFile, Path.Combine(workSpace.CurrentProjectLocation.ProjectPath, "WELVITOR.BELLATRO.Settings.xml"), true);
                 if (!StaticVars.SettingsObj.LoadFromFile(Path.Combine(workSpace.CurrentProjectLocation.ProjectPath, "WELVITOR.BELLATRO.Settings.xml")))
                 {
                     throw new FileNotFoundException("Cannot copy or load the WELVITOR.BELLATRO.Settings.xml file");
@@ -241,7 +241,7 @@ namespace WELVITOR.BELLATRO
             WireCAD.ProjectFile.DAL.CablesCollection cc = new WireCAD.ProjectFile.DAL.CablesCollection(ws.CurrentProjectConnection);
             cc.LoadAll();
 
-            Syncfusion.XlsIO.ExcelEngine excelEngine = new Syncfusion.XlsIO.ExcelEngine();
+            using Syncfusion.XlsIO.ExcelEngine excelEngine = new Syncfusion.XlsIO.ExcelEngine();
             Syncfusion.XlsIO.IApplication application = excelEngine.Excel;
             application.DefaultVersion = Syncfusion.XlsIO.ExcelVersion.Excel2007;
             Syncfusion.XlsIO.IWorkbook workBook = application.Workbooks.Create(1);
@@ -293,7 +293,7 @@ namespace WELVITOR.BELLATRO
             {
                 for (int i = 0; i <= wireHeaders.Count - 1; i++)
                 {
-                    if (cable.es.Meta.Columns.FindByColumnName(wireHeaders[i]) != null) //use predefined list above
+                    if (cable.es.Meta.Columns.FindByColumnName(wireHeaders[i]) != null || wireHeaders[i].ToUpper() == "STATUS") //use predefined list above
                     {
                         if (wireHeaders[i].ToUpper() == "STATUS") //doesn't exist in WireCAD just here
                         {
@@ -384,7 +384,7 @@ namespace WELVITOR.BELLATRO
             // with day and month in the right places.
             System.IFormatProvider format = new System.Globalization.CultureInfo("fr-FR", true);
 
-            Syncfusion.XlsIO.ExcelEngine excelEngine = new Syncfusion.XlsIO.ExcelEngine();
+            using Syncfusion.XlsIO.ExcelEngine excelEngine = new Syncfusion.XlsIO.ExcelEngine();
             Syncfusion.XlsIO.IApplication application = excelEngine.Excel;
             System.Windows.Forms.OpenFileDialog ofd = new System.Windows.Forms.OpenFileDialog();
             ofd.DefaultExt = "xlsx";
@@ -594,10 +594,11 @@ namespace WELVITOR.BELLATRO
                     }
                     sbErrorsFound.AppendLine(string.Format("Some key columns are missing in the list:\n{0}", sbMissingCols.ToString()));
                 }
-                // The errors are only displayed; processing continues to the row checks.
+                // The errors end the import before the row checks, with nothing committed.
                 if (!string.IsNullOrEmpty(sbErrorsFound.ToString()))
                 {
                     XtraMessageBox.Show(sbErrorsFound.ToString());
+                    return;
                 }
 
                 WireCAD.ProjectFile.DAL.CablesCollection cc = new WireCAD.ProjectFile.DAL.CablesCollection(ws.CurrentProjectConnection);
@@ -846,7 +847,7 @@ namespace WELVITOR.BELLATRO
                             // header to the map as an excluded "(Ignore)" item.
                             if (cmi.Exclude) continue;
                             if (cmi.WireCADColumnName == "(Ignore)") continue;
-                            if (c.es.Meta.Columns.FindByColumnName(cmi.WireCADColumnName) != null)
+                            if (c.es.Meta.Columns.FindByColumnName(cmi.WireCADColumnName) != null || cmi.XlsColumnName.Contains("RESOURCE STATUS"))
                             {
                                 if (cmi.ImportDirective == ColumnMapItem.ImportDirectives.Default || cmi.ImportDirective == ColumnMapItem.ImportDirectives.Overwrite)
                                 {
@@ -894,7 +895,7 @@ namespace WELVITOR.BELLATRO
 
                                     // Append is allowed only on string columns. Any other type
                                     // aborts the whole import, and the transaction rolls back.
-                                    if (c.es.Meta.Columns.FindByColumnName(cmi.WireCADColumnName).esType == EntitySpaces.DynamicQuery.esSystemType.String) //string fields only here
+                                    if (c.es.Meta.Columns.FindByColumnName(cmi.WireCADColumnName)?.esType == EntitySpaces.DynamicQuery.esSystemType.String) //string fields only here
                                     {
                                         object existingData = c.GetColumn(cmi.WireCADColumnName);
                                         string existingTextData = existingData == null ? null : existingData.ToString();

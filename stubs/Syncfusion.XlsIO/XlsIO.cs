@@ -12,7 +12,7 @@ namespace Syncfusion.XlsIO
         Excel2007,
     }
 
-    public class ExcelEngine
+    public class ExcelEngine : IDisposable
     {
         public ExcelEngine()
         {
@@ -20,6 +20,12 @@ namespace Syncfusion.XlsIO
         }
 
         public IApplication Excel { get; private set; }
+
+        /// <summary>Closes the workbook the application created or opened.</summary>
+        public void Dispose()
+        {
+            ((Application)Excel).Close();
+        }
     }
 
     public interface IApplication
@@ -94,6 +100,13 @@ namespace Syncfusion.XlsIO
         {
             opened.SaveAs(path);
         }
+
+        internal void Close()
+        {
+            if (opened != null)
+                opened.Close();
+            opened = null;
+        }
     }
 
     internal class Workbook : IWorkbook, IWorksheets
@@ -118,6 +131,11 @@ namespace Syncfusion.XlsIO
         public void SaveAs(string path)
         {
             book.SaveAs(path);
+        }
+
+        internal void Close()
+        {
+            book.Dispose();
         }
     }
 

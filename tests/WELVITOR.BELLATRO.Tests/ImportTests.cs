@@ -102,6 +102,20 @@ namespace WELVITOR.BELLATRO.Tests
             Assert.Equal(before, File.ReadAllBytes(project.DataFile));
         }
 
+        [Fact]
+        public void MissingKeyColumnStopsTheImport()
+        {
+            byte[] before = File.ReadAllBytes(project.DataFile);
+            Edit(sheet =>
+            {
+                sheet.Cell(2, 5).Value = "CAT7";
+                sheet.Column(6).Delete();
+            });
+            var said = Import(Click("No"), Click("OK"));
+            Assert.Contains("Some key columns are missing in the list:\nSignalType", said[3]);
+            Assert.Equal(before, File.ReadAllBytes(project.DataFile));
+        }
+
         [Theory]
         [InlineData("Use Me", "SHEET")]
         [InlineData("No - Use Me", "PROJECT")]

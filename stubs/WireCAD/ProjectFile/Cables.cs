@@ -19,7 +19,7 @@ namespace WireCAD.ProjectFile.DAL
             columns.Add(new esColumnMetadata("Available", typeof(bool)));
             foreach (string name in new string[] { "CableTypeManu", "CableType", "SignalType", "CableNoPrefix", "CableNo",
                 "SRCSys", "SRCPin", "SRCLoc", "SRCEl", "SRCConn", "DestSys", "DestLoc", "DestEl", "DestPin", "DestConn",
-                "Integrator", "SRCAlias", "DSTAlias", "Length", "User1", "User2", "User3", "User4", "Sheet", "Status" })
+                "Integrator", "SRCAlias", "DSTAlias", "Length", "User1", "User2", "User3", "User4", "Sheet" })
                 columns.Add(new esColumnMetadata(name, typeof(string)));
             return new esMeta("Cables", columns);
         }
@@ -62,7 +62,6 @@ namespace WireCAD.ProjectFile.DAL
         public string User3 { get { return Text("User3"); } set { SetColumn("User3", value); } }
         public string User4 { get { return Text("User4"); } set { SetColumn("User4", value); } }
         public string Sheet { get { return Text("Sheet"); } set { SetColumn("Sheet", value); } }
-        public string Status { get { return Text("Status"); } set { SetColumn("Status", value); } }
 
         private string Text(string name)
         {
