@@ -29,9 +29,9 @@ namespace WELVITOR.BELLATRO
         private CommandInfo ciBELLATROEx = null;
         private CommandInfo ciBELLATROImport = null;
         private bool isRunable = false;
-        private SettingsPanelItem spi1 = null;
+        private SettingsPanelItem spiSettings = null;
         private DevExpress.XtraBars.BarButtonItem bci = null;
-        private CommandInfo ci1 = null;
+        private CommandInfo ciWELVITORHelp = null;
         /// <summary>
         /// Static, so the flag is shared by all instances in the process.
         /// </summary>
@@ -107,16 +107,16 @@ namespace WELVITOR.BELLATRO
 
             ws.CurrentProjectConnectionChanged += new WCCurrentProjectChangedDelegate(ws_CurrentProjectConnectionChanged);
 
-            spi1 = new SettingsPanelItem(typeof(ucWELVITORSettings), "WELVITOR BELLATRO Import Export Settings", "Project", Properties.Resources.welvitor);
+            spiSettings = new SettingsPanelItem(typeof(ucWELVITORSettings), "WELVITOR BELLATRO Import Export Settings", "Project", Properties.Resources.welvitor);
 
-            SettingsPanelItemsContainer.SettingsPanelItems.Add(spi1);
+            SettingsPanelItemsContainer.SettingsPanelItems.Add(spiSettings);
 
             ciBELLATROEx = new CommandInfo("BELLATROEXPORT", ExportToBELLATRO);
             ws.Commands.RegisterCommand(ciBELLATROEx);
             ciBELLATROImport = new CommandInfo("BELLATROIMPORT", ImportFromBELLATRO);
             ws.Commands.RegisterCommand(ciBELLATROImport);
-            ci1 = new CommandInfo("WELVITORHELP", ShowWELVITORHelpContents);
-            ws.Commands.RegisterCommand(ci1);
+            ciWELVITORHelp = new CommandInfo("WELVITORHELP", ShowWELVITORHelpContents);
+            ws.Commands.RegisterCommand(ciWELVITORHelp);
         }
 
         /// <summary>
@@ -125,11 +125,11 @@ namespace WELVITOR.BELLATRO
         /// <param name="ws"></param>
         public void Unload(IWorkspace ws)
         {
-            SettingsPanelItemsContainer.SettingsPanelItems.Remove(spi1);
+            SettingsPanelItemsContainer.SettingsPanelItems.Remove(spiSettings);
 
             ws.Commands.UnRegisterCommand(ciBELLATROEx);
             ws.Commands.UnRegisterCommand(ciBELLATROImport);
-            ws.Commands.UnRegisterCommand(ci1);
+            ws.Commands.UnRegisterCommand(ciWELVITORHelp);
             // Removing with a new delegate instance works because delegates compare equal on
             // target and method.
             ws.CurrentProjectConnectionChanged -= new WCCurrentProjectChangedDelegate(ws_CurrentProjectConnectionChanged);
@@ -227,8 +227,8 @@ namespace WELVITOR.BELLATRO
 
             if (StaticVars.SettingsObj.ShowExportMessageAgain)
             {
-                frmProcExplanation foo = new frmProcExplanation(ws, frmProcExplanation.MessageModes.Export);
-                foo.ShowDialog();
+                frmProcExplanation frmExplanation = new frmProcExplanation(ws, frmProcExplanation.MessageModes.Export);
+                frmExplanation.ShowDialog();
             }
 
             InputBoxes.InputBoxes user_input = new InputBoxes.InputBoxes();
@@ -376,8 +376,8 @@ namespace WELVITOR.BELLATRO
 
             if (StaticVars.SettingsObj.ShowImportMessageAgain)
             {
-                frmProcExplanation foo = new frmProcExplanation(ws, frmProcExplanation.MessageModes.Import);
-                foo.ShowDialog();
+                frmProcExplanation frmExplanation = new frmProcExplanation(ws, frmProcExplanation.MessageModes.Import);
+                frmExplanation.ShowDialog();
             }
 
             // Day-first culture, so "dd/MM/yyyy HH:mm:ss" text written by the export parses back
@@ -603,7 +603,7 @@ namespace WELVITOR.BELLATRO
 
                 WireCAD.ProjectFile.DAL.CablesCollection cc = new WireCAD.ProjectFile.DAL.CablesCollection(ws.CurrentProjectConnection);
 
-                bool bCollissionsFound = false;
+                bool bCollisionsFound = false;
                 ws.Commands.SetStatusBarText("Checking the data for errors");
                 List<Guid> modifiedList = new List<Guid>();
                 List<Guid> modifiedListMadeAvailable = new List<Guid>();
@@ -708,7 +708,7 @@ namespace WELVITOR.BELLATRO
                             // by under a second.
                             if ((dtFromWire - dtFromXls).TotalMinutes > 1) //if they are different and the wire is newer..
                             {
-                                bCollissionsFound = true;
+                                bCollisionsFound = true;
                                 modifiedList.Add(c.CableGUID.Value);
                             }
 
@@ -721,7 +721,7 @@ namespace WELVITOR.BELLATRO
                 }
                 // No ends the import with nothing committed. Yes continues, and each collision row
                 // gets a decision.
-                if (bCollissionsFound) //gotta stop and give user a decision
+                if (bCollisionsFound) //gotta stop and give user a decision
                 {
 
                     if (XtraMessageBox.Show(string.Format("We found something fishy. It appears that [{0}] record(s) have been edited in WireCAD and are newer than the import BELLATRO set.\n\nWould you like to proceed?\n\nYes - continue import. You will be given a chance to select records to keep.\n\nNo - stop the import process.", modifiedList.Count), "Something's Fishy", MessageBoxButtons.YesNo) == DialogResult.No)
