@@ -141,8 +141,7 @@ namespace WELVITOR.BELLATRO
         /// <param name="e"></param>
         private void bci_ItemClick(object sender, DevExpress.XtraBars.ItemClickEventArgs e)
         {
-            string helpFile = string.Empty;
-            helpFile = workSpace.GetApplicationDataDirectory() + "\\plugins\\OBSISAPlugin.chm";
+            string helpFile = workSpace.GetApplicationDataDirectory() + "\\plugins\\OBSISAPlugin.chm";
             Help.ShowHelp(workSpace.MainForm, helpFile);
         }
 
@@ -306,7 +305,7 @@ namespace WELVITOR.BELLATRO
                             continue;
                         }
 
-                        object val = cable.GetColumn(wireHeaders[i]); ;
+                        object val = cable.GetColumn(wireHeaders[i]);
                         if (val == null) continue;
 
                         if (val.GetType().Equals(typeof(System.DateTime)))
@@ -524,13 +523,12 @@ namespace WELVITOR.BELLATRO
                     // away. The status note this adds also halts the import.
                     if (cmi == null) //new
                     {
-                        ColumnMapItem cmiNew = new ColumnMapItem();
-                        cmiNew.XlsColumnName = readSheet[1, i + 1].Text;
-                        cmiNew.WireCADColumnName = "(Ignore)";
-                        cmiNew.ColumnIndex = -1;
-                        cmiNew.Exclude = true;
-                        cmiNew.ImportDirective = ColumnMapItem.ImportDirectives.Default;
-                        cmi = cmiNew;
+                        cmi = new ColumnMapItem();
+                        cmi.XlsColumnName = readSheet[1, i + 1].Text;
+                        cmi.WireCADColumnName = "(Ignore)";
+                        cmi.ColumnIndex = -1;
+                        cmi.Exclude = true;
+                        cmi.ImportDirective = ColumnMapItem.ImportDirectives.Default;
                         StaticVars.SettingsObj.MapItems.Add(cmi);
                         StaticVars.SettingsObj.Save(Path.Combine(ws.CurrentProjectLocation.ProjectPath, "WELVITOR.BELLATRO.Settings.xml")); //resave
                         sbStatus.Append(string.Format("INFORMATION: Added new column: {0} to the column map.\nIt will be ignored until you modify the Column Map", readSheet[1, i + 1].Text));
@@ -746,7 +744,7 @@ namespace WELVITOR.BELLATRO
                 // One form instance serves every collision row. Once SelectionMadeDontShow is set,
                 // the dialog is skipped and the last Selected value is applied to all remaining
                 // collision rows.
-                frmDecision frmD = new WELVITOR.BELLATRO.frmDecision(ws);
+                frmDecision frmD = new frmDecision(ws);
                 //do the import
                 ws.Commands.SetStatusBarText("Importing");
                 rowCollection = readSheet.Rows;
@@ -969,8 +967,7 @@ namespace WELVITOR.BELLATRO
         public static void ShowWELVITORHelpContents(Workspace ws)
         {
 
-            string helpFile = string.Empty;
-            helpFile = ws.GetApplicationDataDirectory() + "\\plugins\\OBSISAPlugin.chm";
+            string helpFile = ws.GetApplicationDataDirectory() + "\\plugins\\OBSISAPlugin.chm";
             Help.ShowHelp(ws.MainForm, helpFile);
         }
 
